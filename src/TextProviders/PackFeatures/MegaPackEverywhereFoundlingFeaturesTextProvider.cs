@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using Monetization.Resources;
+
+namespace Monetization.Services.TextProviders.PackFeatures
+{
+    /// <summary>
+    /// Features for Foundling builds, in the same order as the Foundling branch of
+    /// ShoppingCartAllFeaturesTextProvider. The first three entries are highlighted; the rest keep
+    /// the default false.
+    /// </summary>
+    public class MegaPackEverywhereFoundlingFeaturesTextProvider : IPackFeaturesTextProvider
+    {
+        public MegaPackEverywhereFoundlingFeaturesTextProvider()
+        {
+            ExtraFeaturesTitle = Resources.Monetization.FVCMegaPackNewDesignExtraFeaturesTitle;
+            PackFeatures = new List<PackFeature>
+            {
+                new PackFeature()
+                {
+                    // ToString on a string returns that same string, so the call leaves the text
+                    // unchanged.
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign7.ToString(),
+                    IsHighlighted = true,
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign1.ToString(),
+                    IsHighlighted = true,
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign2.ToString(),
+                    IsHighlighted = true,
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign3.ToString(),
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign4.ToString(),
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign5.ToString(),
+                },
+                
+                new PackFeature()
+                {
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign6.ToString(),
+                },
+            };
+        }
+
+        public string ExtraFeaturesTitle { get; }
+
+        public List<PackFeature> PackFeatures { get; }
+    }
+}
