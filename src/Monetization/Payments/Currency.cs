@@ -1,0 +1,10 @@
+namespace Monetization.Payments
+{
+    public enum Currency
+    {
+        Unknow,
+        USD,
+        EUR,
+        GBP
+    }
+}

@@ -1,0 +1,11 @@
+namespace Monetization.Payments
+{
+    public interface IOffer
+    {
+        Products Product { get; }
+
+        Packs Pack { get; }
+
+        OfferType Type { get; }
+    }
+}

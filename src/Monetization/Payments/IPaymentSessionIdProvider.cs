@@ -1,0 +1,9 @@
+namespace Monetization.Payments
+{
+    public interface IPaymentSessionIdProvider
+    {
+        void Refresh(Products product);
+
+        string GetPaymentSessionId(Products product);
+    }
+}

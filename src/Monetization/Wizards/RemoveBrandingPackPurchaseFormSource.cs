@@ -1,0 +1,8 @@
+namespace Monetization.Wizards
+{
+    public enum RemoveBrandingPackPurchaseFormSource
+    {
+        MainWindow,
+        ConversionCompleted
+    }
+}

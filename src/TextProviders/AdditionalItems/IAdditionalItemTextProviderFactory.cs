@@ -1,0 +1,6 @@
+namespace Monetization.Services.TextProviders.AdditionalItems
+{
+    public interface IAdditionalItemTextProviderFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Monetization.Services.TextProviders.Checkout
+{
+    public interface ICheckoutTextProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Monetization.Services.TextProviders
+{
+    public interface IDiscountOfferTextProvider
+    {
+    }
+}

@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace Monetization.Services.TextProviders.KingLevel
+{
+    public interface IExitOfferTextProvider
+    {
+        string PurchaseHeader { get; }
+
+        string OfferHeader { get; }
+
+        string OfferSubheaderPart1 { get; }
+
+        string OfferSubheaderPart2 { get; }
+
+        string OfferSubheaderPart3 { get; }
+
+        List<string> OfferFeatures { get; }
+
+        string OfferFooterHeader { get; }
+
+        string PayPalButtonText { get; }
+
+        string PayWithCardButtonText { get; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace Monetization.Services.TextProviders.PackFeatures
+{
+    public interface IPackFeaturesTextProvider
+    {
+        string ExtraFeaturesTitle { get; }
+
+        List<PackFeature> PackFeatures { get; }
+    }
+}

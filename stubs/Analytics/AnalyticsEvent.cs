@@ -1,0 +1,7 @@
+// Stand-in for the maker's Analytics library.
+namespace Analytics
+{
+    public abstract class AnalyticsEvent
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the maker's Toggling library: the toggle of Foundling builds.
+namespace Toggling
+{
+    public class FoundlingBuildConfigToggle
+    {
+    }
+}
