@@ -74,7 +74,7 @@ namespace Monetization.Tests
             var finished = await Task.WhenAny(polling, Task.Delay(TimeSpan.FromSeconds(10)));
 
             Assert.Same(polling, finished);
-            Assert.True(polling.IsCanceled || polling.Result == null);
+            Assert.True(polling.IsCanceled || await polling == null);
         }
 
         [Fact]
