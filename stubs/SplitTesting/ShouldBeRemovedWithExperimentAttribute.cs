@@ -8,9 +8,6 @@ namespace SplitTesting
     {
         public ShouldBeRemovedWithExperimentAttribute(Type splitTest)
         {
-            SplitTest = splitTest;
         }
-
-        public Type SplitTest { get; }
     }
 }
