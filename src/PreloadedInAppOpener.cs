@@ -96,11 +96,12 @@ namespace Monetization.Services
                 var successfulPaymentDetector = GetInAppSuccessfulPaymentDetector(paymentInfo.Offer);
 
                 var isSuccessfulPaymentDetected = false;
+                void OnSuccessfulPaymentDetected() => isSuccessfulPaymentDetected = true;
                 
                 if (successfulPaymentDetector != null)
                 {
                     // Set if the shared detector reports a payment before the dialog returns.
-                    successfulPaymentDetector.SuccessfulPaymentDetectedEvent += () => isSuccessfulPaymentDetected = true;
+                    successfulPaymentDetector.SuccessfulPaymentDetectedEvent += OnSuccessfulPaymentDetected;
                 }
 
                 var viewModel = (FastspringInAppShoppingCartViewModel)view.Window.DataContext;
@@ -123,6 +124,11 @@ namespace Monetization.Services
                 // Blocks until the window closes. Closing also runs CloseInApp, which drops the
                 // map entry.
                 DialogShowHelper.ShowWindowAsDialog(view.Window);
+
+                if (successfulPaymentDetector != null)
+                {
+                    successfulPaymentDetector.SuccessfulPaymentDetectedEvent -= OnSuccessfulPaymentDetected;
+                }
 
                 if (viewModel != null)
                 {
@@ -165,7 +171,8 @@ namespace Monetization.Services
 
             windowMapItem.Window.Close();
 
-            if (!_getShutdownExecuting() && !windowMapItem.OrderCompleted)
+            if (!_getShutdownExecuting()
+                && !((FastspringInAppShoppingCartViewModel)windowMapItem.Window.DataContext).FastspringOrderCompleted)
                 PreloadInApp(offer, true);
         }
 
@@ -236,6 +243,7 @@ namespace Monetization.Services
 
                 // Any close, including by the user, goes through CloseInApp.
                 view.Closed += (sender, args) => CloseInApp(paymentInfo.Offer);
+                view.Closed += (sender, args) => inAppPaymentModel.CheckoutClosed();
 
                 _productToWindowMap.Add(
                     paymentInfo.Offer.Product,

@@ -61,6 +61,22 @@ namespace Monetization.Tests
             Assert.Equal(ThreadDispatcherPriority.Normal, Assert.Single(_dispatcher.Priorities));
         }
 
+        [Fact]
+        public void ClosedCheckoutIgnoresTheTimeoutAndTheSharedDetector()
+        {
+            var model = CreateModel(loadingTimeout: 50);
+            var interruptions = 0;
+            model.OpeningInAppInterrupted += (sender, args) => Interlocked.Increment(ref interruptions);
+
+            model.CheckoutClosed();
+            _detector.Detect();
+            Thread.Sleep(300);
+
+            Assert.Equal(0, interruptions);
+            Assert.False(model.OrderCompleted);
+            Assert.Equal(0, _closeCount);
+        }
+
         private InAppPaymentModel CreateModel(double loadingTimeout)
         {
             return new InAppPaymentModel(

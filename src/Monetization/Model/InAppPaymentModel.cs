@@ -16,6 +16,7 @@ namespace Monetization.Model
     {
         private readonly IThreadDispatcher _dispatcher;
         private readonly TimerWrapper _loadingTimer;
+        private readonly IInAppSuccessfulPaymentDetector _inAppSuccessfulPaymentDetector;
         private readonly Action _closeInApp;
         private int _isLoadingFinished;
 
@@ -34,6 +35,7 @@ namespace Monetization.Model
             _dispatcher = dispatcher;
             _loadingTimer = loadingTimer;
             _closeInApp = closeInApp;
+            _inAppSuccessfulPaymentDetector = inAppSuccessfulPaymentDetector;
             PaymentLink = paymentLink;
 
             if (inAppSuccessfulPaymentDetector != null)
@@ -61,8 +63,22 @@ namespace Monetization.Model
         }
 
         /// <summary>
-        /// Runs on a pool thread. Only the first of the timeout and CheckoutLoaded counts, so the
-        /// event is raised at most once and never after the checkout has loaded.
+        /// Called when the window closes: the loading timeout no longer interrupts, and the shared
+        /// detector, which outlives the window, no longer holds or completes this model.
+        /// </summary>
+        public void CheckoutClosed()
+        {
+            _loadingTimer.Stop();
+            Interlocked.Exchange(ref _isLoadingFinished, 1);
+            if (_inAppSuccessfulPaymentDetector != null)
+            {
+                _inAppSuccessfulPaymentDetector.SuccessfulPaymentDetectedEvent -= OnSuccessfulPaymentDetected;
+            }
+        }
+
+        /// <summary>
+        /// Runs on a pool thread. Only the first of the timeout, CheckoutLoaded and CheckoutClosed
+        /// counts, so the event is raised at most once and never after the checkout has loaded or closed.
         /// </summary>
         private void OnLoadingTimerElapsed(object sender, ElapsedEventArgs e)
         {
