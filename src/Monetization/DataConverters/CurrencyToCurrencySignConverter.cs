@@ -12,8 +12,8 @@ namespace Monetization.DataConverters
         {
             // Anything that is not a Currency, including null, gets the sign of Currency.Unknow,
             // so the binding never fails.
-            return value is Currency
-                 ? ((Currency)value).ToCurrencySign()
+            return value is Currency currency
+                 ? currency.ToCurrencySign()
                  : Currency.Unknow.ToCurrencySign();
         }
 
