@@ -17,42 +17,40 @@ namespace Monetization.Services.TextProviders.PackFeatures
             {
                 new PackFeature()
                 {
-                    // ToString on a string returns that same string, so the call leaves the text
-                    // unchanged.
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign7.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign7,
                     IsHighlighted = true,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign1.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign1,
                     IsHighlighted = true,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign2.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign2,
                     IsHighlighted = true,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign3.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign3,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign4.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign4,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign5.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign5,
                 },
                 
                 new PackFeature()
                 {
-                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign6.ToString(),
+                    FeatureText = Resources.Monetization.FoundlingMegaPackFeatureNewDesign6,
                 },
             };
         }
