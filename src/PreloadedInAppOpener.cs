@@ -118,7 +118,7 @@ namespace Monetization.Services
                 }
                 else
                 {
-                    SendShowCheckoutAnalyticEventIfNeeded(paymentInfo);
+                    SendShowCheckoutAnalyticEvent(paymentInfo);
                 }
 
                 // Blocks until the window closes. Closing also runs CloseInApp, which drops the
@@ -217,8 +217,7 @@ namespace Monetization.Services
                         _productToWindowMap.Remove(offer.Product);
                         view.Window.Close();
 
-                        // Non-short-circuit & gives the same result as && for these two flags.
-                        if (view.IsOpening & isNeedToRetryAfterFailedCheckoutLoading)
+                        if (view.IsOpening && isNeedToRetryAfterFailedCheckoutLoading)
                         {
                             _urlOpener.OpenUrl(new System.Uri(paymentLink));
                             PreloadInApp(offer, isNeedToRetryAfterFailedCheckoutLoading: false);
@@ -265,7 +264,7 @@ namespace Monetization.Services
                 .InAppSuccessfulPaymentDetector;
         }
 
-        private void SendShowCheckoutAnalyticEventIfNeeded(IPaymentInfo paymentInfo)
+        private void SendShowCheckoutAnalyticEvent(IPaymentInfo paymentInfo)
         {
             _analytics.HandleEvent(new ShowCheckoutEvent(
                 paymentInfo.Offer.Product.ToUserBehaviorAnalyticsString(paymentInfo.Offer.Pack),
